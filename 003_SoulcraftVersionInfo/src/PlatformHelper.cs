@@ -138,7 +138,7 @@ namespace SoulcraftVersionInfo
 				};
 				// Uses the same expansion version, size and VersionCode as AndroidWT.
 				platformDatas[(int)Platform.AndroidWTA] = new PlatformData() {
-						Platform                       = Platform.AndroidWT,
+						Platform                       = Platform.AndroidWTA,
 						MainPlatform                   = Platform.Android,
 						IsPaid                         = false,
 						HasInclusiveGoldCard           = false, 
