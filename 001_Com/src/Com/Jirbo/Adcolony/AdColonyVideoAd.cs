@@ -157,5 +157,44 @@ namespace Com.Jirbo.Adcolony {
 			else
 				return global::Java.Lang.Object.GetObject<global::Com.Jirbo.Adcolony.AdColonyVideoAd> (global::Android.Runtime.JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, id_withListener_Lcom_jirbo_adcolony_AdColonyAdListener_, new global::Android.Runtime.JValue (p0)), global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 		}
+		
+		WeakReference weak_implementor_WithListener;
+		
+		global::Com.Jirbo.Adcolony.IAdColonyAdListenerImplementor __CreateIAdColonyAdListenerImplementor ()
+		{
+			return new global::Com.Jirbo.Adcolony.IAdColonyAdListenerImplementor (this);
+		}
+		
+		/// <summary>
+		/// The first handler added hands one implementor to WithListener; removing the last one
+		/// takes it back.
+		/// </summary>
+		void __AddListenerHandler (Action<global::Com.Jirbo.Adcolony.IAdColonyAdListenerImplementor> add)
+		{
+			global::Java.Interop.EventHelper.AddEventHandler<global::Com.Jirbo.Adcolony.IAdColonyAdListener, global::Com.Jirbo.Adcolony.IAdColonyAdListenerImplementor>(
+					ref weak_implementor_WithListener,
+					__CreateIAdColonyAdListenerImplementor,
+					__v => WithListener (__v),
+					add);
+		}
+		
+		void __RemoveListenerHandler (Action<global::Com.Jirbo.Adcolony.IAdColonyAdListenerImplementor> remove)
+		{
+			global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Jirbo.Adcolony.IAdColonyAdListener, global::Com.Jirbo.Adcolony.IAdColonyAdListenerImplementor>(
+					ref weak_implementor_WithListener,
+					global::Com.Jirbo.Adcolony.IAdColonyAdListenerImplementor.__IsEmpty,
+					__v => WithListener (null),
+					remove);
+		}
+		
+		public event EventHandler<global::Com.Jirbo.Adcolony.AdColonyAdAttemptFinishedEventArgs> AdColonyAdAttemptFinished {
+			add { __AddListenerHandler (__h => __h.OnAdColonyAdAttemptFinishedHandler += value); }
+			remove { __RemoveListenerHandler (__h => __h.OnAdColonyAdAttemptFinishedHandler -= value); }
+		}
+		
+		public event EventHandler<global::Com.Jirbo.Adcolony.AdColonyAdStartedEventArgs> AdColonyAdStarted {
+			add { __AddListenerHandler (__h => __h.OnAdColonyAdStartedHandler += value); }
+			remove { __RemoveListenerHandler (__h => __h.OnAdColonyAdStartedHandler -= value); }
+		}
 	}
 }
