@@ -118,7 +118,7 @@ namespace Android.App
         internal Instrumentation instrumentation;
         Activity caller;
         int requestCode;
-        Result resultCode = Result.Canceled;
+        internal Result resultCode = Result.Canceled;
 
         public Activity () { }
 
@@ -188,7 +188,7 @@ namespace Android.App
     public class AlertDialog : IDialogInterface
     {
         readonly Instrumentation host;
-        string title, message, neutralText;
+        internal string title, message, neutralText;
         IDialogInterfaceOnClickListener neutralListener;
 
         AlertDialog (Context context)
