@@ -4,6 +4,8 @@
 // makes the callbacks that the binding reads.
 using System;
 using System.Security.Cryptography;
+
+#pragma warning disable CS8981 // Java's own class names, such as R.layout
 using Android.Runtime;
 using JavaSide.android.graphics;
 
