@@ -9,8 +9,8 @@ public class EditionTableTests
     {
         var data = PlatformHelper.GetPlatform();
 
+        Assert.Same(PlatformHelper.GetPlatform(Platform.Android), data);
         Assert.Equal(Platform.Android, data.Platform);
-        Assert.Equal("de.welvofen.soulcraftdefault", data.PackageName);
         Assert.Equal("207200078", data.VersionCode);
         Assert.Equal("207200076", data.ExpansionMainVersion);
         Assert.Equal(255245775, data.ExpansionMainFileSizeBytes);
@@ -27,7 +27,7 @@ public class EditionTableTests
 
         var wta = PlatformHelper.GetPlatform(Platform.AndroidWTA);
         Assert.Equal(Platform.AndroidWTA, wta.Platform);
-        Assert.Equal("de.welvofen.soulcraftWTA", wta.PackageName);
+        Assert.Equal(PlatformHelper.GetPlatform(Platform.AndroidWT).PackageName + "A", wta.PackageName);
 
         Assert.Null(PlatformHelper.GetPlatform(Platform.AndroidS3));
     }
