@@ -165,8 +165,7 @@ namespace Org.OpenUDID {
 				global::Org.OpenUDID.OpenUDID_manager.ValueComparator __this = global::Java.Lang.Object.GetObject<global::Org.OpenUDID.OpenUDID_manager.ValueComparator> (native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 				global::Java.Lang.Object p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p0, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 				global::Java.Lang.Object p1 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p1, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
-				int __ret = __this.Compare (p0, p1);
-				return __ret;
+				return __this.Compare (p0, p1);
 			}
 			
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.OpenUDID']/class[@name='OpenUDID_manager.ValueComparator']/method[@name='compare' and count(parameter)=2 and parameter[1][@type='java.lang.Object'] and parameter[2][@type='java.lang.Object']]"
@@ -175,12 +174,10 @@ namespace Org.OpenUDID {
 			{
 				if (id_compare_Ljava_lang_Object_Ljava_lang_Object_ == IntPtr.Zero)
 					id_compare_Ljava_lang_Object_Ljava_lang_Object_ = global::Android.Runtime.JNIEnv.GetMethodID (class_ref, "compare", "(Ljava/lang/Object;Ljava/lang/Object;)I");
-				int __ret;
 				if (GetType () == ThresholdType)
-					__ret = global::Android.Runtime.JNIEnv.CallIntMethod  (Handle, id_compare_Ljava_lang_Object_Ljava_lang_Object_, new global::Android.Runtime.JValue (p0), new global::Android.Runtime.JValue (p1));
+					return global::Android.Runtime.JNIEnv.CallIntMethod  (Handle, id_compare_Ljava_lang_Object_Ljava_lang_Object_, new global::Android.Runtime.JValue (p0), new global::Android.Runtime.JValue (p1));
 				else
-					__ret = global::Android.Runtime.JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, id_compare_Ljava_lang_Object_Ljava_lang_Object_, new global::Android.Runtime.JValue (p0), new global::Android.Runtime.JValue (p1));
-				return __ret;
+					return global::Android.Runtime.JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, id_compare_Ljava_lang_Object_Ljava_lang_Object_, new global::Android.Runtime.JValue (p0), new global::Android.Runtime.JValue (p1));
 			}
 		}
 	}

@@ -43,8 +43,7 @@ namespace Com.Jirbo.Adcolony {
 				id_convertToMutable_Landroid_graphics_Bitmap_ = JNIEnv.GetStaticMethodID (class_ref, "convertToMutable", "(Landroid/graphics/Bitmap;)Landroid/graphics/Bitmap;");
 			// The result's local reference is handed to the wrapper; a null return from Java gives
 			// null.
-			global::Android.Graphics.Bitmap __ret = global::Java.Lang.Object.GetObject<global::Android.Graphics.Bitmap> (JNIEnv.CallStaticObjectMethod  (class_ref, id_convertToMutable_Landroid_graphics_Bitmap_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
-			return __ret;
+			return global::Java.Lang.Object.GetObject<global::Android.Graphics.Bitmap> (JNIEnv.CallStaticObjectMethod  (class_ref, id_convertToMutable_Landroid_graphics_Bitmap_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 	}
 }

@@ -139,8 +139,7 @@ namespace Com.Jirbo.Adcolony {
 		{
 			global::Com.Jirbo.Adcolony.AdColonyVideoAd __this = global::Java.Lang.Object.GetObject<global::Com.Jirbo.Adcolony.AdColonyVideoAd> (native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
 			global::Com.Jirbo.Adcolony.IAdColonyAdListener p0 = global::Java.Lang.Object.GetObject<global::Com.Jirbo.Adcolony.IAdColonyAdListener> (native_p0, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
-			global::Com.Jirbo.Adcolony.AdColonyVideoAd __ret = __this.WithListener (p0);
-			return global::Android.Runtime.JNIEnv.ToLocalJniHandle (__ret);
+			return global::Android.Runtime.JNIEnv.ToLocalJniHandle (__this.WithListener (p0));
 		}
 		#pragma warning restore 0169
 		

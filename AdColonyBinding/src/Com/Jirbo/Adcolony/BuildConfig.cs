@@ -11,7 +11,7 @@ namespace Com.Jirbo.Adcolony {
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.jirbo.adcolony']/class[@name='BuildConfig']/field[@name='DEBUG' and @type='boolean']"
 		[Register ("DEBUG")]
-		public const bool Debug = (bool) false;
+		public const bool Debug = false;
 		/// <summary>
 		/// Cached on first lookup and reused by every member that needs the Java class.
 		/// </summary>
