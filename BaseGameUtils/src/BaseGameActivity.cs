@@ -22,14 +22,14 @@ namespace BaseGameUtils
 
         // We expose these constants here because we don't want users of this class
         // to have to know about GameHelper at all.
-        public const int CLIENT_GAMES = 1;
-        public const int CLIENT_APPSTATE = 4;
-        public const int CLIENT_PLUS = 2;
+        public const int CLIENT_GAMES = GameHelper.CLIENT_GAMES;
+        public const int CLIENT_APPSTATE = GameHelper.CLIENT_APPSTATE;
+        public const int CLIENT_PLUS = GameHelper.CLIENT_PLUS;
         /// <summary>
         /// Clients are bit flags: 1 | 2 | 4 = 7, so CLIENT_ALL requests games, Plus and app state
         /// together. Other sets combine with |, e.g. CLIENT_GAMES | CLIENT_PLUS = 3.
         /// </summary>
-        public const int CLIENT_ALL = 7;
+        public const int CLIENT_ALL = CLIENT_GAMES | CLIENT_PLUS | CLIENT_APPSTATE;
 
         /// <summary>
         /// Stays null unless SetRequestedClients is called. A call with no scopes stores an empty
